@@ -1,0 +1,10 @@
+using UnityEngine;
+
+namespace GoogleMobileAds.Api
+{
+    public enum AdPosition
+    {
+        Top,
+        Bottom
+    }
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+namespace GoogleMobileAds.Api
+{
+    // Stores the Gender type of a user.
+    public enum Gender
+    {
+        Unknown,
+        Male,
+        Female
+    }
+}
