@@ -20,6 +20,7 @@ public static class Program
 	public static void Load()
 	{
 		Scene.objects.Clear();
+		Scene.routines.Clear();
 		Ad.ads.Clear();
 		Input.acceleration = Vector3.zero;
 		Camera.main = new Camera();
