@@ -20,12 +20,12 @@ public class CameraController : MonoBehaviour
 
 	void Update () 
 	{
+		bool wasMoving = this.isMoving;
 		DetectCollisionOnDices ();
 
-		if (this.isMoving) 
+		if (this.isMoving && !wasMoving) 
 		{
-			// While isMoving stays true, a new coroutine starts each frame from the current
-			// position.
+			// The move starts once, on the frame that sets isMoving.
 			StartCoroutine(MoveCamera(transform.position, nextPointToMove, 0.1f));
 		}
 	}

@@ -42,7 +42,7 @@ public class JobTests
 	{
 		Assert.StartsWith("camera (0.0, 6.0, 0.0)", Play("tap 270 570", "wait 0.3", "tap 400 300", "tap 700 100", "wait 0.3"));
 		Program.Run("tap 700 100");
-		Assert.StartsWith("camera (0.0, 10.0, 0.0)", Program.Run("wait 0.3"));
+		Assert.StartsWith("camera (0.0, 10.0, 0.0)", Program.Run("wait 0.1"));
 	}
 
 	[Fact]
