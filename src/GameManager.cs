@@ -17,48 +17,48 @@ public class GameManager : MonoBehaviour
 
 		GUI.skin = skin;
 
-		GameObject[] final = GameObject.FindGameObjectsWithTag("Dado");
+		GameObject[] dices = GameObject.FindGameObjectsWithTag("Dado");
 
 		if (GUI.Button (new Rect(180,0,60,60), "D4")) 
 		{
-			if (final.Where(d => d.name.Equals("Dado_4(Clone)")).Count () < 15) {
+			if (dices.Where(d => d.name.Equals("Dado_4(Clone)")).Count () < 15) {
 				Instantiate (Resources.Load ("Dado_4"));
 			}		
 		}
 
 		if (GUI.Button (new Rect(240,0,60,60), "D6")) 
 		{
-			if (final.Where(d => d.name.Equals("Dado_6(Clone)")).Count () < 15) {
+			if (dices.Where(d => d.name.Equals("Dado_6(Clone)")).Count () < 15) {
 				Instantiate (Resources.Load ("Dado_6"));
 			}		
 		}
 		if (GUI.Button (new Rect(300,0,60,60), "D8")) 
 		{
-			if (final.Where(d => d.name.Equals("Dado_8(Clone)")).Count () < 15) {
+			if (dices.Where(d => d.name.Equals("Dado_8(Clone)")).Count () < 15) {
 				Instantiate (Resources.Load ("Dado_8"));
 			}		
 		}
 		if (GUI.Button (new Rect(360,0,60,60), "D10")) 
 		{
-			if (final.Where(d => d.name.Equals("Dado_10_2(Clone)")).Count () < 15) {
+			if (dices.Where(d => d.name.Equals("Dado_10_2(Clone)")).Count () < 15) {
 				Instantiate (Resources.Load ("Dado_10_2"));
 			}		
 		}
 		if (GUI.Button (new Rect(420,0,60,60), "D10*")) 
 		{
-			if (final.Where(d => d.name.Equals("Dado_10_1(Clone)")).Count () < 15) {
+			if (dices.Where(d => d.name.Equals("Dado_10_1(Clone)")).Count () < 15) {
 				Instantiate (Resources.Load ("Dado_10_1"));
 			}		
 		}
 		if (GUI.Button (new Rect(480,0,60,60), "D12")) 
 		{
-			if (final.Where(d => d.name.Equals("Dado_12(Clone)")).Count () < 15) {
+			if (dices.Where(d => d.name.Equals("Dado_12(Clone)")).Count () < 15) {
 				Instantiate (Resources.Load ("Dado_12"));
 			}		
 		}
 		if (GUI.Button (new Rect(540,0,60,60), "D20")) 
 		{
-			if (final.Where(d => d.name.Equals("Dado_20(Clone)")).Count () < 15) {
+			if (dices.Where(d => d.name.Equals("Dado_20(Clone)")).Count () < 15) {
 				Instantiate (Resources.Load ("Dado_20"));
 			}		
 		}
