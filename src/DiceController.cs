@@ -29,10 +29,10 @@ public class DiceController : MonoBehaviour
 
 	void FixedUpdate()
     {
-        float speedX = 350.0f;
-		float x = Input.acceleration.x * speedX * Time.deltaTime;
-		float y = Input.acceleration.y * speedX * Time.deltaTime;
-		float z = Input.acceleration.z * speedX * Time.deltaTime;
+        float speed = 350.0f;
+		float x = Input.acceleration.x * speed * Time.deltaTime;
+		float y = Input.acceleration.y * speed * Time.deltaTime;
+		float z = Input.acceleration.z * speed * Time.deltaTime;
 
         // Device z drives world y and device y drives world z. For example, acceleration.x 0.5 at
         // deltaTime 0.02 gives an impulse of 3.5.
