@@ -63,9 +63,9 @@ public class AdManager : MonoBehaviour
 		this.bannerView = new BannerView(timedSmallBannerID, AdSize.SmartBanner, AdPosition.Bottom);
 		// Create an empty ad request.
 		AdRequest request = new AdRequest.Builder().Build();
-		// Load the banner with the request.
-		this.bannerView.Hide();
 		// Hidden before loading to match showingBotomBanner starting false.
+		this.bannerView.Hide();
+		// Load the banner with the request.
 		this.bannerView.LoadAd(request);
 	}
 }
