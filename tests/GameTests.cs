@@ -1,12 +1,12 @@
 /*
- * One test a job, through the example's scene and the ads classes as the game joins them.
+ * A test for each feature, through the example's scene and the ads classes as the game joins them.
  */
 using System.Linq;
 using AdsSdk;
 using GoogleMobileAds.Api;
 using Xunit;
 
-public class JobTests
+public class GameTests
 {
 	private const string Banner = "ad ca-app-pub-0000000000000000/1111111111";
 
