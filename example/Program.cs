@@ -45,7 +45,7 @@ public static class Program
 		{
 			Input.touches = new[] { new Touch { position = new Vector3(float.Parse(words[1]), float.Parse(words[2]), 0) } };
 		}
-		for (int frames = words[0] == "wait" ? (int)Math.Round(float.Parse(words[1]) / 0.02f) : words[0] == "tap" ? 1 : 0; frames > 0; frames--)
+		for (int frames = words[0] == "wait" ? (int)Math.Round(float.Parse(words[1]) / Time.deltaTime) : words[0] == "tap" ? 1 : 0; frames > 0; frames--)
 		{
 			Scene.Frame();
 			Ad.Turn();

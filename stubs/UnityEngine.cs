@@ -207,7 +207,7 @@ namespace UnityEngine
 				if (body != null)
 				{
 					Vector3 p = o.transform.position, v = body.velocity;
-					o.transform.position = new Vector3(p.x + v.x * 0.02f, p.y + v.y * 0.02f, p.z + v.z * 0.02f);
+					o.transform.position = new Vector3(p.x + v.x * Time.deltaTime, p.y + v.y * Time.deltaTime, p.z + v.z * Time.deltaTime);
 				}
 			}
 			IEnumerator[] waiting = routines.ToArray();
